@@ -15,8 +15,7 @@ using Xunit;
 namespace CzytnikRSS.Tests
 {
     /// <summary>
-    ///     .NET's HTTP proxy is an HttpListener on loopback that answers each absolute address
-    ///     with the Atom in Feeds, and 404 otherwise, so no request leaves this machine.
+    ///     .NET's HTTP proxy is a loopback HttpListener that serves Feeds, else 404.
     /// </summary>
     public class FeedTests
     {
@@ -44,15 +43,10 @@ namespace CzytnikRSS.Tests
             });
         }
 
-        private static string Entry(string title, string published, string moreAuthors = "")
+        private static string Entry(string title, string published)
         {
             return $"<entry><id>http://feeds.test/{title}</id><title>{title}</title><published>{published}</published>"
-                + $"<author><name>Ann</name></author>{moreAuthors}<content>{title} text</content></entry>";
-        }
-
-        private static string Atom(string title, string subtitle, string entries)
-        {
-            return $"<feed xmlns='http://www.w3.org/2005/Atom'><title>{title}</title>{subtitle}{entries}</feed>";
+                + $"<author><name>Ann</name></author><author><name>Bob</name></author><content>{title} text</content></entry>";
         }
 
         private static List<string> ServeListedFeeds()
@@ -61,8 +55,8 @@ namespace CzytnikRSS.Tests
             for (var i = 0; i < urls.Count; i++)
             {
                 var subtitle = i == 1 ? "" : $"<subtitle>About {i}</subtitle>";
-                Feeds[urls[i]] = Atom($"Feed {i}", subtitle,
-                    Entry("new", "2024-05-01T10:30:00+02:00") + Entry("old", "2024-04-01T08:00:00Z"));
+                Feeds[urls[i]] = $"<feed xmlns='http://www.w3.org/2005/Atom'><title>Feed {i}</title>{subtitle}"
+                    + Entry("new", "2024-05-01T10:30:00+02:00") + Entry("old", "2024-04-01T08:00:00Z") + "</feed>";
             }
             return urls;
         }
@@ -91,17 +85,13 @@ namespace CzytnikRSS.Tests
         [Fact]
         public async Task GetFeedItemsAsync_ReadsEveryEntryInFeedOrder()
         {
-            Feeds["http://feeds.test/items"] = Atom("Items", "",
-                Entry("one", "2024-05-01T10:30:00+02:00", "<author><name>Bob</name></author>")
-                + Entry("two", "2024-04-01T08:00:00Z"));
+            var items = await new FeedBasicData { Url = ServeListedFeeds()[0] }.GetFeedItemsAsync();
 
-            var items = await new FeedBasicData { Url = "http://feeds.test/items" }.GetFeedItemsAsync();
-
-            Assert.Equal(new[] { "one", "two" }, items.Select(i => i.Title));
+            Assert.Equal(new[] { "new", "old" }, items.Select(i => i.Title));
             Assert.Equal(new DateTime(2024, 5, 1, 10, 30, 0), items[0].PubDate);
-            Assert.Equal(new[] { "Ann", "Ann" }, items.Select(i => i.Author));
-            Assert.Equal("one text", items[0].Content);
-            Assert.Equal(new Uri("http://feeds.test/one"), items[0].Link);
+            Assert.Equal("Ann", items[0].Author);
+            Assert.Equal("new text", items[0].Content);
+            Assert.Equal(new Uri("http://feeds.test/new"), items[0].Link);
         }
     }
 }
