@@ -67,12 +67,12 @@ namespace CzytnikRSS
                 // Tworzenie FeedItema
                 var item = new FeedItem();
 
-                item.Title = feedItem.Title.Text; // tytuł
+                item.Title = feedItem.Title?.Text; // tytuł
                 item.PubDate = feedItem.PublishedDate.DateTime; // data publikacji
                 // Takes only the first author; an entry with no authors throws here and the whole
                 // call fails.
                 item.Author = feedItem.Authors[0].Name.ToString(); // autor
-                item.Content = feedItem.Content.Text; // opis/zawartość
+                item.Content = (feedItem.Content ?? feedItem.Summary)?.Text; // opis/zawartość
                 // The link is built from the entry Id, so Id must be an absolute URI or the Uri
                 // constructor throws.
                 item.Link = new Uri(feedItem.Id); // link do wiadomości

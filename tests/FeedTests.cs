@@ -56,7 +56,10 @@ namespace CzytnikRSS.Tests
             {
                 var subtitle = i == 1 ? "" : $"<subtitle>About {i}</subtitle>";
                 Feeds[urls[i]] = $"<feed xmlns='http://www.w3.org/2005/Atom'><title>Feed {i}</title>{subtitle}"
-                    + Entry("new", "2024-05-01T10:30:00+02:00") + Entry("old", "2024-04-01T08:00:00Z") + "</feed>";
+                    + Entry("new", "2024-05-01T10:30:00+02:00")
+                    // "old" has a summary and neither a title nor content.
+                    + Entry("old", "2024-04-01T08:00:00Z").Replace("<title>old</title>", "").Replace("content>", "summary>")
+                    + "</feed>";
             }
             return urls;
         }
@@ -87,10 +90,10 @@ namespace CzytnikRSS.Tests
         {
             var items = await new FeedBasicData { Url = ServeListedFeeds()[0] }.GetFeedItemsAsync();
 
-            Assert.Equal(new[] { "new", "old" }, items.Select(i => i.Title));
+            Assert.Equal(new[] { "new", null }, items.Select(i => i.Title));
             Assert.Equal(new DateTime(2024, 5, 1, 10, 30, 0), items[0].PubDate);
             Assert.Equal("Ann", items[0].Author);
-            Assert.Equal("new text", items[0].Content);
+            Assert.Equal(new[] { "new text", "old text" }, items.Select(i => i.Content));
             Assert.Equal(new Uri("http://feeds.test/new"), items[0].Link);
         }
     }

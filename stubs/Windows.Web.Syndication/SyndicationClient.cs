@@ -39,7 +39,8 @@ namespace Windows.Web.Syndication
                     Title = SyndicationText.From(item.Title),
                     PublishedDate = item.PublishDate,
                     Authors = item.Authors.Select(a => new SyndicationPerson { Name = a.Name }).ToList(),
-                    Content = SyndicationText.From(item.Content as Sys.TextSyndicationContent ?? item.Summary),
+                    Content = SyndicationText.From(item.Content as Sys.TextSyndicationContent),
+                    Summary = SyndicationText.From(item.Summary),
                     Id = item.Id
                 }).ToList()
             };
@@ -59,6 +60,7 @@ namespace Windows.Web.Syndication
         public DateTimeOffset PublishedDate { get; internal set; }
         public IList<SyndicationPerson> Authors { get; internal set; }
         public SyndicationText Content { get; internal set; }
+        public SyndicationText Summary { get; internal set; }
         public string Id { get; internal set; }
     }
 
