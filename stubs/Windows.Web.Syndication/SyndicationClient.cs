@@ -38,7 +38,8 @@ namespace Windows.Web.Syndication
                 {
                     Title = SyndicationText.From(item.Title),
                     PublishedDate = item.PublishDate,
-                    Authors = item.Authors.Select(a => new SyndicationPerson { Name = a.Name }).ToList(),
+                    // RSS 2.0's author element holds an address, which the package reads as Email.
+                    Authors = item.Authors.Select(a => new SyndicationPerson { Name = a.Name ?? a.Email }).ToList(),
                     Content = SyndicationText.From(item.Content as Sys.TextSyndicationContent),
                     Summary = SyndicationText.From(item.Summary),
                     Id = item.Id
